@@ -53,15 +53,6 @@ public class CalendarManager : MonoBehaviour
 	// Use this for initialization
 	public void Start () 
     {
-        bool GregorianLeapYearPositive = true;
-	    if( GregorianLeapYear == GregorianLeapYearPositive)
-            dynamicFebuary = 29;
-
-        if (GregorianLeapYear == false)
-            dynamicFebuary = 28;
-             
-      GregorianCalendarDays = new int[]{31,dynamicFebuary,31,30,31,30,31,31,30,31,30,31};
-      UpdateSettingsDayText();
       Debug.Log("defaultSettings:"+ PlayerPrefs.GetInt("DefaultSettings"));
       // PlayerPrefs.GetInt returns 0 for a missing key. On the first run, the current inspector
       // values are therefore saved before LoadSettings reads them back.
@@ -78,6 +69,15 @@ public class CalendarManager : MonoBehaviour
       // The load must run before any list is built, because the builders read VernalEqualNight,
       // DayOfWeekStart and GregorianLeapYear.
       LoadSettings();
+        bool GregorianLeapYearPositive = true;
+	    if( GregorianLeapYear == GregorianLeapYearPositive)
+            dynamicFebuary = 29;
+
+        if (GregorianLeapYear == false)
+            dynamicFebuary = 28;
+             
+      GregorianCalendarDays = new int[]{31,dynamicFebuary,31,30,31,30,31,31,30,31,30,31};
+      UpdateSettingsDayText();
       // The order matters. The Gregorian lists must exist before ReadCalendar indexes them. Feast
       // names overwrite numbered slots that EnochCalendar has already produced. PopulateCalendar
       // reads all of them.
