@@ -242,7 +242,7 @@ public class EnochCalendar_Backup : MonoBehaviour
             EvenMorningPanel.active = false;
             CreationWeekPanel.active = true;
             ((Text)EvenMorningText.GetComponent(typeof(Text))).text = "is Enabled: False";
-            EvenMorningEnable = 0;
+            EvenMorningEnable = -1;
 
         }
     }
