@@ -361,7 +361,7 @@ public class CalendarManager : MonoBehaviour
             I4++;
             if (I4 > 35)
                 I4 = -1;
-            Enoch_CalendarDays[I4].GetComponent<Text>().text = string.Empty + EnochCalendarDays[i];
+            Enoch_CalendarDays[I4].GetComponent<Text>().text = string.Empty + (i < EnochCalendarDays.length ? EnochCalendarDays[i] : null);
         }
         // The final page, 350 to 365, fills only 15 cells. Cells 15 to 34 are blanked so the
         // previous page's text does not remain.

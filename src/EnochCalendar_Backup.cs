@@ -494,7 +494,7 @@ public class EnochCalendar_Backup : MonoBehaviour
                 Enoch_CalendarDaysInt = -1;
             }
             ((Text)Enoch_CalendarDays[Enoch_CalendarDaysInt].GetComponent(typeof(Text))).text =
-            RuntimeServices.op_Addition(string.Empty, EnochCalendarDays[i]);
+            RuntimeServices.op_Addition(string.Empty, i < EnochCalendarDays.length ? EnochCalendarDays[i] : null);
         }
 
         //Clean-up  
