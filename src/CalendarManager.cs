@@ -236,13 +236,13 @@ public class CalendarManager : MonoBehaviour
     public void GenerateNewCalendar()
     {
          bool GregorianLeapYearPositive = true;
-         // The lists are only ever appended to, so they must be emptied first or a second build
-         // would double them.
-         resetArrays();
          if (GregorianLeapYear == GregorianLeapYearPositive)
              dynamicFebuary = 29;
          if (GregorianLeapYear == false)
              dynamicFebuary = 28;
+         // The lists are only ever appended to, so they must be emptied first or a second build
+         // would double them.
+         resetArrays();
          CalculateDays();
          GenerateGregorian();
          EnochCalendar();

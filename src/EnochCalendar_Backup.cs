@@ -289,14 +289,13 @@ public class EnochCalendar_Backup : MonoBehaviour
         CurrentDayCalendar = new Array();
         CurrentCalendarMonths = new Array();
         GregorianCalendarDays = (int[])new Array().ToBuiltin(typeof(int));
-        // This uses dynamicFebuary as it stands when called; GenerateNewCalendar sets it again
-        // afterwards, but EnableLeap has already set it to match.
+        // This uses dynamicFebuary as it stands when called; GenerateNewCalendar sets it from
+        // GregorianLeapYear first.
         GregorianCalendarDays = new int[] { 31, dynamicFebuary, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31 };
     }
     public void GenerateNewCalendar()
     {
         bool d = true;
-        resetArrays(); //Clear Calendar Information 
         if(GregorianLeapYear == d)
         {
             dynamicFebuary = 29;
@@ -305,6 +304,7 @@ public class EnochCalendar_Backup : MonoBehaviour
         {
             dynamicFebuary = 28;
         }
+        resetArrays(); //Clear Calendar Information 
         CalculateDays();
        GenerateGregorian();
         EnochCalendar();

@@ -166,6 +166,20 @@ public class CalendarTests : IDisposable
         Assert.Equal(2, PlayerPrefs.GetInt("DayOfWeekStart"));
     }
 
+    [Theory]
+    [InlineData("CalendarManager")]
+    [InlineData("EnochCalendar_Backup")]
+    public void GenerateNewCalendarUsesALoadedLeapSetting(string component)
+    {
+        Scene scene = Started(component);
+        PlayerPrefs.SetString("GregorianLeapYear", "true");
+        scene.Calendar.GetType().GetMethod("LoadSettings").Invoke(scene.Calendar, null);
+        Press(scene, "GenerateNewCalendar");
+        Press(scene, "NextMonth", 10);
+        AssertCell(scene, 0, "Sunday", "3/6", "18");
+        AssertCell(scene, 13, "Saturday", "3/19", "Gregorian Leap day");
+    }
+
     [Fact]
     public void NextStartLoadsTheSavedSettings()
     {
