@@ -74,18 +74,18 @@ public class EnochCalendar_Backup : MonoBehaviour
         PopulateCalendar();
         if (GregorianLeapYear == d)
         {
-            ((Text)LeapText.GetComponent(typeof(Text))).text = "True";
+            LeapText.GetComponent<Text>().text = "True";
         }
         if (!GregorianLeapYear)
         {
-            ((Text)LeapText.GetComponent(typeof(Text))).text = "False";
+            LeapText.GetComponent<Text>().text = "False";
 
         }
 
         
 
 
-        ((Text)MainEquinoxText.GetComponent(typeof(Text))).text =
+        MainEquinoxText.GetComponent<Text>().text =
                  RuntimeServices.op_Addition("Vernal Equinox March ", VernalEqualNight);
 
 
@@ -94,35 +94,35 @@ public class EnochCalendar_Backup : MonoBehaviour
     //Update settings equinox and day name text
     public void UpdateSettingsDayText()
     {
-        ((Text)EquinoxText.GetComponent(typeof(Text))).text = RuntimeServices.op_Addition("March ", VernalEqualNight);
+        EquinoxText.GetComponent<Text>().text = RuntimeServices.op_Addition("March ", VernalEqualNight);
         if (DayOfWeekStart == 1)
         {
 
-            ((Text)DayText.GetComponent(typeof(Text))).text = "Saturday";
+            DayText.GetComponent<Text>().text = "Saturday";
         }
         if (DayOfWeekStart == 2)
         {
-            ((Text)DayText.GetComponent(typeof(Text))).text = "Sunday";
+            DayText.GetComponent<Text>().text = "Sunday";
         }
         if (DayOfWeekStart == 3)
         {
-            ((Text)DayText.GetComponent(typeof(Text))).text = "Monday";
+            DayText.GetComponent<Text>().text = "Monday";
         }
         if (DayOfWeekStart == 4)
         {
-            ((Text)DayText.GetComponent(typeof(Text))).text = "Tuesday";
+            DayText.GetComponent<Text>().text = "Tuesday";
         }
         if (DayOfWeekStart == 5)
         {
-            ((Text)DayText.GetComponent(typeof(Text))).text = "Wednesday";
+            DayText.GetComponent<Text>().text = "Wednesday";
         }
         if (DayOfWeekStart == 6)
         {
-            ((Text)DayText.GetComponent(typeof(Text))).text = "Thursday";
+            DayText.GetComponent<Text>().text = "Thursday";
         }
         if (DayOfWeekStart == 7)
         {
-            ((Text)DayText.GetComponent(typeof(Text))).text = "Friday";
+            DayText.GetComponent<Text>().text = "Friday";
         }
     }
 
@@ -233,7 +233,7 @@ public class EnochCalendar_Backup : MonoBehaviour
             //Enable Text
             EvenMorningPanel.active = true;
             CreationWeekPanel.active = false;
-            ((Text)EvenMorningText.GetComponent(typeof(Text))).text = "is Enabled: True";
+            EvenMorningText.GetComponent<Text>().text = "is Enabled: True";
 
         }
         if (EvenMorningEnable == 1)
@@ -241,7 +241,7 @@ public class EnochCalendar_Backup : MonoBehaviour
             //Disable Text
             EvenMorningPanel.active = false;
             CreationWeekPanel.active = true;
-            ((Text)EvenMorningText.GetComponent(typeof(Text))).text = "is Enabled: False";
+            EvenMorningText.GetComponent<Text>().text = "is Enabled: False";
             EvenMorningEnable = -1;
 
         }
@@ -332,31 +332,31 @@ public class EnochCalendar_Backup : MonoBehaviour
         if (DayOfWeekStart == 1)
         {
 
-            ((Text)DayText.GetComponent(typeof(Text))).text = "Saturday";
+            DayText.GetComponent<Text>().text = "Saturday";
         }
         if (DayOfWeekStart == 2)
         {
-            ((Text)DayText.GetComponent(typeof(Text))).text = "Sunday";
+            DayText.GetComponent<Text>().text = "Sunday";
         }
         if (DayOfWeekStart == 3)
         {
-            ((Text)DayText.GetComponent(typeof(Text))).text = "Monday";
+            DayText.GetComponent<Text>().text = "Monday";
         }
         if (DayOfWeekStart == 4)
         {
-            ((Text)DayText.GetComponent(typeof(Text))).text = "Tuesday";
+            DayText.GetComponent<Text>().text = "Tuesday";
         }
         if (DayOfWeekStart == 5)
         {
-            ((Text)DayText.GetComponent(typeof(Text))).text = "Wednesday";
+            DayText.GetComponent<Text>().text = "Wednesday";
         }
         if (DayOfWeekStart == 6)
         {
-            ((Text)DayText.GetComponent(typeof(Text))).text = "Thursday";
+            DayText.GetComponent<Text>().text = "Thursday";
         }
         if (DayOfWeekStart == 7)
         {
-            ((Text)DayText.GetComponent(typeof(Text))).text = "Friday";
+            DayText.GetComponent<Text>().text = "Friday";
         }
     }
 
@@ -368,8 +368,8 @@ public class EnochCalendar_Backup : MonoBehaviour
         {
             VernalEqualNight = 1;
         }
-        ((Text)EquinoxText.GetComponent(typeof(Text))).text = RuntimeServices.op_Addition("March ", VernalEqualNight);
-        ((Text)MainEquinoxText.GetComponent(typeof(Text))).text = 
+        EquinoxText.GetComponent<Text>().text = RuntimeServices.op_Addition("March ", VernalEqualNight);
+        MainEquinoxText.GetComponent<Text>().text = 
             RuntimeServices.op_Addition("Vernal Equinox March ", VernalEqualNight);
     }
 
@@ -380,8 +380,8 @@ public class EnochCalendar_Backup : MonoBehaviour
         {
             VernalEqualNight = 31;
         }
-        ((Text)EquinoxText.GetComponent(typeof(Text))).text = RuntimeServices.op_Addition("March ", VernalEqualNight);
-        ((Text)MainEquinoxText.GetComponent(typeof(Text))).text =  
+        EquinoxText.GetComponent<Text>().text = RuntimeServices.op_Addition("March ", VernalEqualNight);
+        MainEquinoxText.GetComponent<Text>().text =  
             RuntimeServices.op_Addition("Vernal Equinox March ", VernalEqualNight);
     }
 
@@ -396,31 +396,31 @@ public class EnochCalendar_Backup : MonoBehaviour
         if (DayOfWeekStart == 1)
         {
 
-            ((Text)DayText.GetComponent(typeof(Text))).text = "Saturday";
+            DayText.GetComponent<Text>().text = "Saturday";
         }
         if (DayOfWeekStart == 2)
         {
-            ((Text)DayText.GetComponent(typeof(Text))).text = "Sunday";
+            DayText.GetComponent<Text>().text = "Sunday";
         }
         if (DayOfWeekStart == 3)
         {
-            ((Text)DayText.GetComponent(typeof(Text))).text = "Monday";
+            DayText.GetComponent<Text>().text = "Monday";
         }
         if (DayOfWeekStart == 4)
         {
-            ((Text)DayText.GetComponent(typeof(Text))).text = "Tuesday";
+            DayText.GetComponent<Text>().text = "Tuesday";
         }
         if (DayOfWeekStart == 5)
         {
-            ((Text)DayText.GetComponent(typeof(Text))).text = "Wednesday";
+            DayText.GetComponent<Text>().text = "Wednesday";
         }
         if (DayOfWeekStart == 6)
         {
-            ((Text)DayText.GetComponent(typeof(Text))).text = "Thursday";
+            DayText.GetComponent<Text>().text = "Thursday";
         }
         if (DayOfWeekStart == 7)
         {
-            ((Text)DayText.GetComponent(typeof(Text))).text = "Friday";
+            DayText.GetComponent<Text>().text = "Friday";
         }
     }
 
@@ -433,14 +433,14 @@ public class EnochCalendar_Backup : MonoBehaviour
         {
             GregorianLeapYear = true;
             dynamicFebuary = 29;
-            ((Text)LeapText.GetComponent(typeof(Text))).text = "True";
+            LeapText.GetComponent<Text>().text = "True";
         }
         if (leapEnable == 1)
         {
             leapEnable = -1;
             GregorianLeapYear = false;
             dynamicFebuary = 28;
-            ((Text)LeapText.GetComponent(typeof(Text))).text = "False";
+            LeapText.GetComponent<Text>().text = "False";
         }
 
     }
@@ -468,7 +468,7 @@ public class EnochCalendar_Backup : MonoBehaviour
         {
             DayNamesLabelInt = -1;
         }
-        ((Text)DayNameLabels[DayNamesLabelInt].GetComponent(typeof(Text))).text = (string)GregorianCalendarDaysOfWeek[i];
+        DayNameLabels[DayNamesLabelInt].GetComponent<Text>().text = (string)GregorianCalendarDaysOfWeek[i];
         }
 
         //Dates
@@ -479,7 +479,7 @@ public class EnochCalendar_Backup : MonoBehaviour
                 {
             DatesDayLabelInt = -1;
                  }
-            ((Text)GregorianDate[DatesDayLabelInt].GetComponent(typeof(Text))).text =
+            GregorianDate[DatesDayLabelInt].GetComponent<Text>().text =
             RuntimeServices.op_Addition(
             RuntimeServices.op_Addition(
             RuntimeServices.op_Addition(string.Empty, CurrentCalendarMonths[i]), "/"), CurrentDayCalendar[i]);
@@ -493,7 +493,7 @@ public class EnochCalendar_Backup : MonoBehaviour
             {
                 Enoch_CalendarDaysInt = -1;
             }
-            ((Text)Enoch_CalendarDays[Enoch_CalendarDaysInt].GetComponent(typeof(Text))).text =
+            Enoch_CalendarDays[Enoch_CalendarDaysInt].GetComponent<Text>().text =
             RuntimeServices.op_Addition(string.Empty, i < EnochCalendarDays.length ? EnochCalendarDays[i] : null);
         }
 
@@ -503,9 +503,9 @@ public class EnochCalendar_Backup : MonoBehaviour
             //Clean up Calendar ultimate spaces with no dates
             for (int o = 15; o < 35; o++)
             {
-                ((Text)DayNameLabels[o].GetComponent(typeof(Text))).text = string.Empty;
-                ((Text)GregorianDate[o].GetComponent(typeof(Text))).text = string.Empty;
-                ((Text)Enoch_CalendarDays[o].GetComponent(typeof(Text))).text = string.Empty;
+                DayNameLabels[o].GetComponent<Text>().text = string.Empty;
+                GregorianDate[o].GetComponent<Text>().text = string.Empty;
+                Enoch_CalendarDays[o].GetComponent<Text>().text = string.Empty;
             }
 
         }
