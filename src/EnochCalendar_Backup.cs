@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Text;
-using Boo.Lang.Runtime;
 using Array = UnityScript.Lang.Array;
 
 [Serializable]
@@ -86,7 +85,7 @@ public class EnochCalendar_Backup : MonoBehaviour
 
 
         MainEquinoxText.GetComponent<Text>().text =
-                 RuntimeServices.op_Addition("Vernal Equinox March ", VernalEqualNight);
+                 "Vernal Equinox March " + VernalEqualNight;
 
 
         Expose();
@@ -94,7 +93,7 @@ public class EnochCalendar_Backup : MonoBehaviour
     //Update settings equinox and day name text
     public void UpdateSettingsDayText()
     {
-        EquinoxText.GetComponent<Text>().text = RuntimeServices.op_Addition("March ", VernalEqualNight);
+        EquinoxText.GetComponent<Text>().text = "March " + VernalEqualNight;
         if (DayOfWeekStart == 1)
         {
 
@@ -368,9 +367,9 @@ public class EnochCalendar_Backup : MonoBehaviour
         {
             VernalEqualNight = 1;
         }
-        EquinoxText.GetComponent<Text>().text = RuntimeServices.op_Addition("March ", VernalEqualNight);
+        EquinoxText.GetComponent<Text>().text = "March " + VernalEqualNight;
         MainEquinoxText.GetComponent<Text>().text = 
-            RuntimeServices.op_Addition("Vernal Equinox March ", VernalEqualNight);
+            "Vernal Equinox March " + VernalEqualNight;
     }
 
     public void VernalEquinoxBack()
@@ -380,9 +379,9 @@ public class EnochCalendar_Backup : MonoBehaviour
         {
             VernalEqualNight = 31;
         }
-        EquinoxText.GetComponent<Text>().text = RuntimeServices.op_Addition("March ", VernalEqualNight);
+        EquinoxText.GetComponent<Text>().text = "March " + VernalEqualNight;
         MainEquinoxText.GetComponent<Text>().text =  
-            RuntimeServices.op_Addition("Vernal Equinox March ", VernalEqualNight);
+            "Vernal Equinox March " + VernalEqualNight;
     }
 
     public void DayOFWeekChangeBack()
@@ -480,9 +479,7 @@ public class EnochCalendar_Backup : MonoBehaviour
             DatesDayLabelInt = -1;
                  }
             GregorianDate[DatesDayLabelInt].GetComponent<Text>().text =
-            RuntimeServices.op_Addition(
-            RuntimeServices.op_Addition(
-            RuntimeServices.op_Addition(string.Empty, CurrentCalendarMonths[i]), "/"), CurrentDayCalendar[i]);
+            string.Empty + CurrentCalendarMonths[i] + "/" + CurrentDayCalendar[i];
         }
 
         //EnochDays
@@ -494,7 +491,7 @@ public class EnochCalendar_Backup : MonoBehaviour
                 Enoch_CalendarDaysInt = -1;
             }
             Enoch_CalendarDays[Enoch_CalendarDaysInt].GetComponent<Text>().text =
-            RuntimeServices.op_Addition(string.Empty, i < EnochCalendarDays.length ? EnochCalendarDays[i] : null);
+            string.Empty + (i < EnochCalendarDays.length ? EnochCalendarDays[i] : null);
         }
 
         //Clean-up  
@@ -729,7 +726,7 @@ public class EnochCalendar_Backup : MonoBehaviour
         // previous count.
         for (int i = 0; i < Weekdays.length; i++)
         {
-            if (RuntimeServices.EqualityOperator(Weekdays[i], 7))
+            if (Equals(Weekdays[i], 7))
             {
                 Total_Sabbaths++;
             }
