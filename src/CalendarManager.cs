@@ -69,8 +69,7 @@ public class CalendarManager : MonoBehaviour
       // The load must run before any list is built, because the builders read VernalEqualNight,
       // DayOfWeekStart and GregorianLeapYear.
       LoadSettings();
-        bool GregorianLeapYearPositive = true;
-	    if( GregorianLeapYear == GregorianLeapYearPositive)
+	    if (GregorianLeapYear)
             dynamicFebuary = 29;
 
         if (GregorianLeapYear == false)
@@ -87,7 +86,7 @@ public class CalendarManager : MonoBehaviour
       ReadCalendar();
       AddFeastDays();
       PopulateCalendar();
-      if (GregorianLeapYear == GregorianLeapYearPositive)
+      if (GregorianLeapYear)
           LeapText.GetComponent<Text>().text = "True";
       if (GregorianLeapYear == false)
           LeapText.GetComponent<Text>().text = "False";
@@ -114,11 +113,10 @@ public class CalendarManager : MonoBehaviour
     }
     public void SaveSettings()
     {
-        bool GregorianLeapYearPositive = true;
         PlayerPrefs.SetInt("VernalEquinox", VernalEqualNight);
         PlayerPrefs.SetInt("DayOfWeekStart", DayOfWeekStart);
         string GregorianLeapYearString = null;
-        if (GregorianLeapYear == GregorianLeapYearPositive)
+        if (GregorianLeapYear)
             GregorianLeapYearString = "true";
         if (GregorianLeapYear == false)
             GregorianLeapYearString = "false";
@@ -129,8 +127,7 @@ public class CalendarManager : MonoBehaviour
     {
         VernalEqualNight = PlayerPrefs.GetInt("VernalEquinox");
         DayOfWeekStart = PlayerPrefs.GetInt("DayOfWeekStart");
-        string GregorianLeapYearString = null;
-        GregorianLeapYearString = PlayerPrefs.GetString("GregorianLeapYear");
+        string GregorianLeapYearString = PlayerPrefs.GetString("GregorianLeapYear");
         if (GregorianLeapYearString == "true")
             GregorianLeapYear = true;
         if (GregorianLeapYearString == "false")
@@ -235,8 +232,7 @@ public class CalendarManager : MonoBehaviour
     }
     public void GenerateNewCalendar()
     {
-         bool GregorianLeapYearPositive = true;
-         if (GregorianLeapYear == GregorianLeapYearPositive)
+         if (GregorianLeapYear)
              dynamicFebuary = 29;
          if (GregorianLeapYear == false)
              dynamicFebuary = 28;
@@ -381,9 +377,8 @@ public class CalendarManager : MonoBehaviour
     }
     public void ReadCalendar()
     {
-        var GregorainLeapYearPositive = true;
         var LeapYearValue = 0;
-        if (GregorianLeapYear == GregorainLeapYearPositive)
+        if (GregorianLeapYear)
             LeapYearValue = 1;
         if (GregorianLeapYear == false)
             LeapYearValue = 0;
@@ -391,12 +386,10 @@ public class CalendarManager : MonoBehaviour
         // March date. For example, equinox 21 with no leap year gives 80; with a leap year it
         // gives 81.
         var TotalDays = VernalEqualNight + LeapYearValue + 59;
-        var TotalDaysFirst = -1 + TotalDays;
-        var i4 = TotalDaysFirst;
+        var i4 = -1 + TotalDays;
         CurrentDayCalendar = new UnityScript.Lang.Array();
         // GenTotalDays (1095 by default) is the length of both current lists, three passes of 365.
-        var AmtOfDaysForGregorian = GenTotalDays;
-        for(var i = 0; i < AmtOfDaysForGregorian; i++)
+        for(var i = 0; i < GenTotalDays; i++)
         {
 
             i4++;
@@ -406,7 +399,7 @@ public class CalendarManager : MonoBehaviour
             // continues through the following January and February.
             if (GregorianLeapYear == false && i4 == 364)
                 i4 = -1;
-            if (GregorianLeapYear == GregorainLeapYearPositive && i4 == 365)
+            if (GregorianLeapYear && i4 == 365)
                 i4 = -1;
             
         }
@@ -454,7 +447,6 @@ public class CalendarManager : MonoBehaviour
     }
     public void EnochCalendar()
     {
-        var GregorainLeapYearPositive = true;
         var days = 0;
         var months = 0;
         var WeekDayCount = 0;
@@ -515,7 +507,7 @@ public class CalendarManager : MonoBehaviour
             EnochWeekDays.push(7); // readd last-Special-Day on the 7th day-of-the-week 
         }
         // With a leap year set, the last slot is relabelled, but no slot is added.
-        if(GregorianLeapYear == GregorainLeapYearPositive)
+        if(GregorianLeapYear)
             EnochCalendarDays[EnochCalendarDays.length-1] = "Gregorian Leap day";
         Debug.Log("Enoch:" + EnochCalendarDays);
         Debug.Log("EnochTotalMonths:" + months);
@@ -531,7 +523,6 @@ public class CalendarManager : MonoBehaviour
     }
     public void CalculateDays()
     {
-        day = 1;
         day = DayOfWeekStart;
         // This fills 365 weekday names starting from DayOfWeekStart. In this method, 1 maps to
         // Sunday.

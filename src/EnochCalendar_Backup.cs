@@ -44,8 +44,7 @@ public class EnochCalendar_Backup : MonoBehaviour
 
     public void Start()
     {
-        bool d = true;
-        if (GregorianLeapYear == d)
+        if (GregorianLeapYear)
         {
             dynamicFebuary = 29;
         }
@@ -71,7 +70,7 @@ public class EnochCalendar_Backup : MonoBehaviour
         //FeastDays Not altered by Equiox Changes
         AddFeastDays();
         PopulateCalendar();
-        if (GregorianLeapYear == d)
+        if (GregorianLeapYear)
         {
             LeapText.GetComponent<Text>().text = "True";
         }
@@ -128,12 +127,11 @@ public class EnochCalendar_Backup : MonoBehaviour
     //Save Settings
     public void SaveSettings()
     {
-        bool e = true;
         PlayerPrefs.SetInt("VernalEquinox", VernalEqualNight);
         PlayerPrefs.SetInt("DayOfWeekStart", DayOfWeekStart);
 
         string d = null;
-        if (GregorianLeapYear == e)
+        if (GregorianLeapYear)
         {
             d = "true";
         }
@@ -157,8 +155,7 @@ public class EnochCalendar_Backup : MonoBehaviour
         DayOfWeekStart = PlayerPrefs.GetInt("DayOfWeekStart");
 
 
-        string d = null;
-        d = PlayerPrefs.GetString("GregorianLeapYear");
+        string d = PlayerPrefs.GetString("GregorianLeapYear");
         // Any other stored string leaves GregorianLeapYear unchanged.
         if (d == "true")
         {
@@ -287,15 +284,13 @@ public class EnochCalendar_Backup : MonoBehaviour
         GregorianMonths = new Array();
         CurrentDayCalendar = new Array();
         CurrentCalendarMonths = new Array();
-        GregorianCalendarDays = (int[])new Array().ToBuiltin(typeof(int));
         // This uses dynamicFebuary as it stands when called; GenerateNewCalendar sets it from
         // GregorianLeapYear first.
         GregorianCalendarDays = new int[] { 31, dynamicFebuary, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31 };
     }
     public void GenerateNewCalendar()
     {
-        bool d = true;
-        if(GregorianLeapYear == d)
+        if(GregorianLeapYear)
         {
             dynamicFebuary = 29;
         }
@@ -515,13 +510,11 @@ public class EnochCalendar_Backup : MonoBehaviour
     {
         //This function logs the Enoch week day numbers and Sabbaths for 2478 days
         Array display = new Array();
-        int enochday;
-        enochday = 0;
+        int enochday = 0;
         // 2478 = 7 × 354, so exactly seven 354-day years are logged. Since 354 = 50 × 7 + 4, the
         // week position shifts by 4 days each year.
         int max_enoch_days = 2478;
-        int year;
-        year = 0;
+        int year = 0;
         int yearint = 1;
         for (int lin = 0; lin < max_enoch_days; lin++)
         {
@@ -554,10 +547,8 @@ public class EnochCalendar_Backup : MonoBehaviour
     //Current Year Read
     public void ReadCalendar()
     {
-        bool d = true;
-        int LeapPostPosition;
-        LeapPostPosition = 0;
-        if (GregorianLeapYear == d)
+        int LeapPostPosition = 0;
+        if (GregorianLeapYear)
         {
             LeapPostPosition = 1;
         }
@@ -572,8 +563,7 @@ public class EnochCalendar_Backup : MonoBehaviour
         int K = -1 + daydie;
 
         CurrentDayCalendar = new Array();
-        int maxcal = GenTotalDays;
-        for (int i = 0; i < maxcal; i++)
+        for (int i = 0; i < GenTotalDays; i++)
         {
 
             K++;
@@ -590,7 +580,7 @@ public class EnochCalendar_Backup : MonoBehaviour
                     K = -1;
                 }
             }
-            if (GregorianLeapYear == d)
+            if (GregorianLeapYear)
             {
                 if (K == 365)
                 {
@@ -642,17 +632,11 @@ public class EnochCalendar_Backup : MonoBehaviour
     //Generate Enoch calendar
     public void EnochCalendar()
     {
-        bool d = true;
-        int LeapPostPosition;
-        LeapPostPosition = 0;
-        int Months;
-        Months = 0;
-        int Days;
-        Days = 0;
-        int TotalDays;
-        TotalDays = 0;
-        int IntercalaryDays;
-        IntercalaryDays = 0;
+        int LeapPostPosition = 0;
+        int Months = 0;
+        int Days = 0;
+        int TotalDays = 0;
+        int IntercalaryDays = 0;
         string[] Equinoxes = new string[] { "SummerSolstice", "AutumnEquinox", "WinterSolstice", "VernalEquinox" };
         int WeekDay = 0;
         Array Weekdays = new Array();
@@ -702,7 +686,7 @@ public class EnochCalendar_Backup : MonoBehaviour
         // JoshuaLongDay renames the last marker (index 363) and appends a 365th entry with weekday
         // 7. This runs before the leap check, so with both set the leap label lands on the
         // appended entry.
-        if (JoshuaLongDay == d)
+        if (JoshuaLongDay)
         {
             EnochCalendarDays[EnochCalendarDays.length - 1] = "JoshuaLongDay";
             EnochCalendarDays.push("VernalEquinox");
@@ -711,7 +695,7 @@ public class EnochCalendar_Backup : MonoBehaviour
             Weekdays[Weekdays.length - 1] = "JoshuaLongDay";
             Weekdays.push(7);
         }
-        if (GregorianLeapYear == d)
+        if (GregorianLeapYear)
         {
             EnochCalendarDays[EnochCalendarDays.length - 1] = "Gregorian Leap day";
         }
@@ -738,7 +722,6 @@ public class EnochCalendar_Backup : MonoBehaviour
     //Calculate Days
     public void CalculateDays()
     {
-        day = 1;
         day = DayOfWeekStart;
         // 365 names are generated from DayOfWeekStart onward. Here 1 maps to "Sunday", while the
         // settings label maps 1 to "Saturday".

@@ -1,6 +1,5 @@
 // Stand-in for UnityScript.Lang.Array, the JavaScript-style list of the UnityScript library: a
 // small working replacement over a List<object>, with only the members the calendar scripts call.
-using System;
 using System.Collections.Generic;
 
 namespace UnityScript.Lang
@@ -28,17 +27,6 @@ namespace UnityScript.Lang
         public void push(object value)
         {
             items.Add(value);
-        }
-
-        /// <summary>
-        /// Copies the items into a typed .NET array of the given element type.
-        /// </summary>
-        public System.Array ToBuiltin(Type type)
-        {
-            System.Array builtin = System.Array.CreateInstance(type, items.Count);
-            for (int i = 0; i < items.Count; i++)
-                builtin.SetValue(items[i], i);
-            return builtin;
         }
 
         public override string ToString()
