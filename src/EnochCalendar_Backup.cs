@@ -130,16 +130,16 @@ public class EnochCalendar_Backup : MonoBehaviour
         PlayerPrefs.SetInt("VernalEquinox", VernalEqualNight);
         PlayerPrefs.SetInt("DayOfWeekStart", DayOfWeekStart);
 
-        string d = null;
+        string GregorianLeapYearString = null;
         if (GregorianLeapYear)
         {
-            d = "true";
+            GregorianLeapYearString = "true";
         }
         if (!GregorianLeapYear)
         {
-            d = "false";
+            GregorianLeapYearString = "false";
         }
-        PlayerPrefs.SetString("GregorianLeapYear", d);
+        PlayerPrefs.SetString("GregorianLeapYear", GregorianLeapYearString);
 
 
 
@@ -155,13 +155,13 @@ public class EnochCalendar_Backup : MonoBehaviour
         DayOfWeekStart = PlayerPrefs.GetInt("DayOfWeekStart");
 
 
-        string d = PlayerPrefs.GetString("GregorianLeapYear");
+        string GregorianLeapYearString = PlayerPrefs.GetString("GregorianLeapYear");
         // Any other stored string leaves GregorianLeapYear unchanged.
-        if (d == "true")
+        if (GregorianLeapYearString == "true")
         {
             GregorianLeapYear = true;
         }
-        if (d == "false")
+        if (GregorianLeapYearString == "false")
         {
             GregorianLeapYear = false;
         }
@@ -558,9 +558,9 @@ public class EnochCalendar_Backup : MonoBehaviour
         }
 
         //Enoch Calendar location at equinox
-        int daydie = VernalEqualNight + LeapPostPosition + 59; //eq+59
+        int TotalDays = VernalEqualNight + LeapPostPosition + 59; //eq+59
         // K starts one below the first index because it is incremented before each read.
-        int K = -1 + daydie;
+        int K = -1 + TotalDays;
 
         CurrentDayCalendar = new Array();
         for (int i = 0; i < GenTotalDays; i++)
@@ -632,22 +632,22 @@ public class EnochCalendar_Backup : MonoBehaviour
     //Generate Enoch calendar
     public void EnochCalendar()
     {
-        int LeapPostPosition = 0;
+        int TotalIntercalaryDays = 0;
         int Months = 0;
         int Days = 0;
         int TotalDays = 0;
-        int IntercalaryDays = 0;
-        string[] Equinoxes = new string[] { "SummerSolstice", "AutumnEquinox", "WinterSolstice", "VernalEquinox" };
+        int SpecialDaysCount = 0;
+        string[] SpecialDays = new string[] { "SummerSolstice", "AutumnEquinox", "WinterSolstice", "VernalEquinox" };
         int WeekDay = 0;
         Array Weekdays = new Array();
-        // This builds 364 entries. Every 30 days IntercalaryDays rises, and on the third rise that
+        // This builds 364 entries. Every 30 days SpecialDaysCount rises, and on the third rise that
         // iteration's slot becomes a season marker instead of a day number. This gives 4 × (90 +
         // 1) = 364, with markers at indexes 90, 181, 272 and 363.
-        for (int Mo = 0; Mo < 364; Mo++)
+        for (int i = 0; i < 364; i++)
         {
             // This is always true here, because the == 3 branch below resets the counter in the
             // same iteration.
-            if (IntercalaryDays < 3)
+            if (SpecialDaysCount < 3)
             {
                 WeekDay++;
                 Days++;
@@ -662,9 +662,9 @@ public class EnochCalendar_Backup : MonoBehaviour
             {
                 Months++;
                 Days = 1;
-                IntercalaryDays++;
+                SpecialDaysCount++;
             }
-            if (IntercalaryDays != 3)
+            if (SpecialDaysCount != 3)
             {
                 Weekdays.push(WeekDay);
                 EnochCalendarDays.push(Days);
@@ -673,12 +673,12 @@ public class EnochCalendar_Backup : MonoBehaviour
             // The marker takes the weekday already advanced for this slot, and resetting Days to 0
             // makes the next slot day 1. Order runs from summer, since index 0 is the day after
             // the vernal equinox marker of the previous year.
-            if (IntercalaryDays == 3)
+            if (SpecialDaysCount == 3)
             {
-                LeapPostPosition++;
-                EnochCalendarDays.push(Equinoxes[LeapPostPosition - 1]);
+                TotalIntercalaryDays++;
+                EnochCalendarDays.push(SpecialDays[TotalIntercalaryDays - 1]);
                 Weekdays.push(WeekDay);
-                IntercalaryDays = 0;
+                SpecialDaysCount = 0;
                 Days = 0;
             }
         }
@@ -704,7 +704,7 @@ public class EnochCalendar_Backup : MonoBehaviour
         Debug.Log("Enoch:" + EnochCalendarDays);
         Debug.Log("EnochTotalMonths:" + Months);
         Debug.Log("EnochTotalDays:" + TotalDays);
-        Debug.Log("TotalIntercalaryDays:" + LeapPostPosition);
+        Debug.Log("TotalIntercalaryDays:" + TotalIntercalaryDays);
         Debug.Log("EnochWeekDays:" + Weekdays);
         // Total_Sabbaths is only reset in resetArrays, so each rebuild without a reset adds to the
         // previous count.
